@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class GooglePlay : AndroidNativeExampleBase {
 	
-	private const string LEADERBOARD_ID = "YOUR_LEADERBOARD_ID";
+	private const string LEADERBOARD_ID = "leaderboard_world_highscore";
 
 	public float percent;
 	
@@ -31,6 +31,11 @@ public class GooglePlay : AndroidNativeExampleBase {
 	{
         gameObject.SendMessage("GooglePlayConnected", true);
     }
+
+	void OnDestroy()
+	{
+		GooglePlayConnection.ActionPlayerConnected -= OnPlayerConnected;
+	}
 
 
     public void LoginToGoogle()

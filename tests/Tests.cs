@@ -52,7 +52,7 @@ public class Tests
     [Fact]
     public void GooglePlayShowsAndSubmits()
     {
-        Assert.Equal("ShowLeaderBoardById YOUR_LEADERBOARD_ID\nGooglePlayConnected False\nSubmitScore leaderboard_world_highscore 900\nIncrementAchievement achievement_first_win 100\n",
+        Assert.Equal("ShowLeaderBoardById leaderboard_world_highscore\nGooglePlayConnected False\nSubmitScore leaderboard_world_highscore 900\nIncrementAchievement achievement_first_win 100\n",
             Run("getGoogleLeader\nSubmitLeaderScoreGoogle 900\nsetPercentGoogle 30\nSubmitArchievmentGoogle first_win\n"));
     }
 }
