@@ -73,7 +73,7 @@ public class GooglePlay : AndroidNativeExampleBase {
 
     public void SubmitLeaderScoreGoogle(int hiScore)
     {
-        SA_Singleton<GooglePlayManager>.Instance.SubmitScore("leaderboard_world_highscore", hiScore);
+        SA_Singleton<GooglePlayManager>.Instance.SubmitScore(LEADERBOARD_ID, hiScore);
     }
 
     public void setPercentGoogle(float val)
